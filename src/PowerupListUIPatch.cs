@@ -4,6 +4,7 @@ using TMPro;
 using UnityEngine;
 using flanne.UI;
 using System.Collections.Generic;
+using System.Linq;
 using flanne;
 
 namespace CompactPowerups
@@ -21,15 +22,16 @@ namespace CompactPowerups
             // Rebuilt on every call; the first icon seen for each power-up name keeps the counter.
             Dictionary<string, Transform> powerupMap = new Dictionary<string, Transform>();
 
-            foreach (Transform child in __instance.transform)
+            foreach (Transform child in __instance.transform.Cast<Transform>().ToList())
             {
                 var icon = child.GetComponent<PowerupIcon>();
                 if (icon is not null)
                 {
                     if (powerupMap.ContainsKey(icon.data.name))
                     {
-                        // Destroy is deferred to frame end, so the duplicate still counts as a
-                        // child during this loop.
+                        // Destroy is deferred to frame end, so the duplicate is detached first, or a
+                        // later pass in the same frame would count it again.
+                        child.SetParent(null);
                         GameObject.Destroy(child.gameObject);
                         var counter = powerupMap[icon.data.name].gameObject.GetComponent<PowerupCounter>();
                         // Each surviving duplicate adds one, e.g. keeper at 1 plus one copy gives

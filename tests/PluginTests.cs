@@ -46,7 +46,8 @@ namespace CompactPowerups.Tests
             Assert.Equal(new[] { "Haste:" }, Apply(list, "Haste"));
             Assert.Equal(new[] { "Haste:2" }, Apply(list, "Haste"));
             Assert.Equal(new[] { "Haste:2", "Shield:" }, Apply(list, "Shield"));
-            Assert.Equal(new[] { "Haste:3", "Shield:" }, Apply(list, "Haste"));
+            list.OnPowerupApplied(null, new Powerup { name = "Haste" });
+            Assert.Equal(new[] { "Haste:4", "Shield:" }, Apply(list, "Haste"));
         }
     }
 }
