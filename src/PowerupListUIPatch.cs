@@ -29,8 +29,8 @@ namespace CompactPowerups
                 {
                     if (powerupMap.ContainsKey(icon.data.name))
                     {
-                        // Destroy is deferred to frame end, so the duplicate is detached first, or a
-                        // later pass in the same frame would count it again.
+                        // Destroy is deferred to frame end, so the duplicate is detached first, or
+                        // a later pass in the same frame would count it again.
                         child.SetParent(null);
                         GameObject.Destroy(child.gameObject);
                         var counter = powerupMap[icon.data.name].gameObject.GetComponent<PowerupCounter>();
